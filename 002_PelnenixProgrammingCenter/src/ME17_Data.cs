@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using global::ParameterData;
 using Pelnenix.ParameterData;
 
 using common_lib;
@@ -1398,14 +1397,14 @@ namespace Pelnenix.ProgrammingCenter
             double value = Converter.StringToDouble(str_value, -1.0);
             // Scales the decimal entry to the integer form the display range is stored in. For
             // example, 12.5 with a divisor of 10 for this comma position gives 125.
-            value *= global::ParameterData.MesswertItem.GetTeiler(AnzeigeKommaPosition);
+            value *= ParameterData.MesswertItem.GetTeiler(AnzeigeKommaPosition);
             AnzeigeRangeAnfang = (int)(Math.Round(value, 0));
         }
 
         public void SetAnzeigeRangeEnde(string str_value)
         {
             double value = Converter.StringToDouble(str_value, -1.0);
-            value *= global::ParameterData.MesswertItem.GetTeiler(AnzeigeKommaPosition);
+            value *= ParameterData.MesswertItem.GetTeiler(AnzeigeKommaPosition);
             AnzeigeRangeEnde = (int)Math.Round(value, 0);
         }
         #endregion  /// Anzeigebereich

@@ -1,7 +1,6 @@
 /*
  * Keeps a single public flag saying whether a record's data is valid.
  */
-using Localisation;
 
 namespace Pelnenix.Abgleich
 {

@@ -1638,8 +1638,8 @@ namespace GARRALIA_Programmer
             }
             ReportAdd(false, "");
             ReportAdd(false, Localisation.GetString("MinMaxWerte"));
-            ReportAdd(false, Localisation.GetString("Druck_ohne_Eihelt") + " " + Localisation.GetString("Min") + ":     " + DruckMin.ToString() + " " + MyDiag.MeasuringUnit);
-            ReportAdd(false, Localisation.GetString("Druck_ohne_Eihelt") + " " + Localisation.GetString("Max") + ":     " + DruckMax.ToString() + " " + MyDiag.MeasuringUnit);
+            ReportAdd(false, Localisation.GetString("Druck_ohne_Einheit") + " " + Localisation.GetString("Min") + ":     " + DruckMin.ToString() + " " + MyDiag.MeasuringUnit);
+            ReportAdd(false, Localisation.GetString("Druck_ohne_Einheit") + " " + Localisation.GetString("Max") + ":     " + DruckMax.ToString() + " " + MyDiag.MeasuringUnit);
             ReportAdd(false, Localisation.GetString("Temperatur") + " " + Localisation.GetString("Min") + ":  " + TemperatueMin.ToString() + " °C");
             ReportAdd(false, Localisation.GetString("Temperatur") + " " + Localisation.GetString("Max") + ":  " + TemperatueMax.ToString() + " °C");
             ReportAdd(false, Localisation.GetString("Analogausgang") + " " + Localisation.GetString("Min") + ": " + AnalogMin.ToString() + " mA");
