@@ -90,6 +90,8 @@ namespace Pelnenix.Sio
             CMD_TEMP_ADC = (byte)'C', CMD_TEMP_MAX = (byte)'X', CMD_DEFAULT = (byte)'F', CMD_USER_CAL = (byte)'U';
 
         SerialPort Port;
+        System.IO.Stream Leitung, LeseLeitung;        // Datenströme der geöffneten Schnittstelle
+        System.Collections.Concurrent.BlockingCollection<int> Empfang;
         bool Simulation;
         public bool ListenMode;
         public bool SioEnable = true;
@@ -125,26 +127,51 @@ namespace Pelnenix.Sio
         public bool Open()
         {
             if (Simulation) return true;
+            if (Leitung != null) return true;
             try
             {
-                if (!Port.IsOpen) Port.Open();
-                return true;
+                // Eine Gerätedatei (z. B. pty) hat keine Modemleitungen und wird direkt geöffnet
+                // (getrennte Ströme zum Lesen und Schreiben, da der Lesethread dauernd liest)
+                if (Port.PortName.StartsWith("/"))
+                {
+                    Leitung = new System.IO.FileStream(Port.PortName, System.IO.FileMode.Open, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
+                    LeseLeitung = new System.IO.FileStream(Port.PortName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite, 1);
+                }
+                else
+                {
+                    Port.Open();
+                    Leitung = LeseLeitung = Port.BaseStream;
+                }
             }
             catch
             {
                 return false;
             }
+            // Ein Lesethread sammelt die empfangenen Bytes, damit jedes Lesen eine Zeitgrenze hat
+            var empfang = Empfang = new System.Collections.Concurrent.BlockingCollection<int>();
+            var leitung = LeseLeitung;
+            new System.Threading.Thread(() => { try { int b; while ((b = leitung.ReadByte()) >= 0) empfang.Add(b); } catch { } }) { IsBackground = true }.Start();
+            return true;
         }
 
         public void Close()
         {
             ListenMode = false;
             if (Port != null && Port.IsOpen) Port.Close();
+            else if (Leitung != null) { Leitung.Dispose(); LeseLeitung.Dispose(); }
+            Leitung = null;
         }
 
         public bool IsOpen
         {
-            get { return Simulation || (Port != null && Port.IsOpen); }
+            get { return Simulation || Leitung != null; }
+        }
+
+        int LeseByte()
+        {
+            int b;
+            if (!Empfang.TryTake(out b, Timeout)) throw new TimeoutException();
+            return b;
         }
 
         /// <summary>
@@ -156,15 +183,17 @@ namespace Pelnenix.Sio
             if (Simulation) return Simulation_Antwort(cmd, daten);
             try
             {
-                Port.DiscardInBuffer();
+                int rest;
+                while (Empfang.TryTake(out rest)) { }
                 byte[] telegramm = Telegramm(cmd, daten);
-                Port.Write(telegramm, 0, telegramm.Length);
-                while (Port.ReadByte() != STX) { }
-                byte antwortCmd = (byte)Port.ReadByte();
-                int len = Port.ReadByte();
+                Leitung.Write(telegramm, 0, telegramm.Length);
+                Leitung.Flush();
+                while (LeseByte() != STX) { }
+                byte antwortCmd = (byte)LeseByte();
+                int len = LeseByte();
                 byte[] antwort = new byte[len];
-                for (int i = 0; i < len; i++) antwort[i] = (byte)Port.ReadByte();
-                byte chk = (byte)Port.ReadByte();
+                for (int i = 0; i < len; i++) antwort[i] = (byte)LeseByte();
+                byte chk = (byte)LeseByte();
                 if (chk != Pruefsumme(antwortCmd, antwort) || antwortCmd != cmd) return null;
                 return antwort;
             }
