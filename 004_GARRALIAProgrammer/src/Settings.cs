@@ -10,6 +10,9 @@ namespace GARRALIA_Programmer.Properties
     {
         public static Settings Default { get; } = (Settings)Synchronized(new Settings());
 
+        // Mono schreibt nicht gesetzte Einstellungen leer in die Datei; daher vor dem Speichern alle setzen
+        public override void Save() { foreach (SettingsProperty p in Properties) this[p.Name] = this[p.Name]; base.Save(); }
+
         [UserScopedSetting, DefaultSettingValue("de")] public string Sprache { get { return (string)this["Sprache"]; } set { this["Sprache"] = value; } }
         [UserScopedSetting, DefaultSettingValue("de")] public string DefaultSprache { get { return (string)this["DefaultSprache"]; } set { this["DefaultSprache"] = value; } }
         [UserScopedSetting, DefaultSettingValue("Blue")] public Color ColorTruebung { get { return (Color)this["ColorTruebung"]; } set { this["ColorTruebung"] = value; } }
@@ -46,6 +49,9 @@ namespace Pelnenix.ProgrammingCenter.Properties
     public sealed class Settings : ApplicationSettingsBase
     {
         public static Settings Default { get; } = (Settings)Synchronized(new Settings());
+
+        // Mono schreibt nicht gesetzte Einstellungen leer in die Datei; daher vor dem Speichern alle setzen
+        public override void Save() { foreach (SettingsProperty p in Properties) this[p.Name] = this[p.Name]; base.Save(); }
 
         [UserScopedSetting, DefaultSettingValue("0, 0")] public Point Location { get { return (Point)this["Location"]; } set { this["Location"] = value; } }
     }

@@ -90,6 +90,7 @@ namespace Pelnenix.Sio
             CMD_TEMP_ADC = (byte)'C', CMD_TEMP_MAX = (byte)'X', CMD_DEFAULT = (byte)'F', CMD_USER_CAL = (byte)'U';
 
         SerialPort Port;
+        string PortName;        // Name der Schnittstelle aus den Einstellungen
         System.IO.Stream Leitung, LeseLeitung;        // Datenströme der geöffneten Schnittstelle
         System.Collections.Concurrent.BlockingCollection<int> Empfang;
         bool Simulation;
@@ -108,10 +109,13 @@ namespace Pelnenix.Sio
             if (Simulation) return true;
             try
             {
+                if (Leitung != null) return true;
+                PortName = GARRALIA_Programmer.Properties.Settings.Default.PortName;
+                if (PortName.StartsWith("/")) return true;
                 if (Port == null) Port = new SerialPort();
                 if (!Port.IsOpen)
                 {
-                    Port.PortName = GARRALIA_Programmer.Properties.Settings.Default.PortName;
+                    Port.PortName = PortName;
                     Port.BaudRate = 57600;
                     Port.ReadTimeout = Timeout;
                     Port.WriteTimeout = Timeout;
@@ -132,10 +136,10 @@ namespace Pelnenix.Sio
             {
                 // Eine Gerätedatei (z. B. pty) hat keine Modemleitungen und wird direkt geöffnet
                 // (getrennte Ströme zum Lesen und Schreiben, da der Lesethread dauernd liest)
-                if (Port.PortName.StartsWith("/"))
+                if (PortName.StartsWith("/"))
                 {
-                    Leitung = new System.IO.FileStream(Port.PortName, System.IO.FileMode.Open, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
-                    LeseLeitung = new System.IO.FileStream(Port.PortName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite, 1);
+                    Leitung = new System.IO.FileStream(PortName, System.IO.FileMode.Open, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
+                    LeseLeitung = new System.IO.FileStream(PortName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite, 1);
                 }
                 else
                 {
