@@ -241,7 +241,7 @@ namespace GARRALIA_Programmer
             // Start-up. It evaluates the command-line options, lays out the chart, restores the
             // window position and connects at once.
             Serviceansicht = MySettings.ServiceAnsicht;
-            werksabgleichToolStripMenuItem.Visible = false;
+            werksabgleichToolStripMenuItem.Visible = Serviceansicht;
 
             // Programmoptionen Anwerten ( diese sind nur für Testzwecke sinnvoll )
 
@@ -1237,6 +1237,7 @@ namespace GARRALIA_Programmer
                     case DialogResult.Cancel:
                         Serviceansicht = DialogForm.ServiceansichtEnable;
                         MySettings.ServiceAnsicht = Serviceansicht;
+                        werksabgleichToolStripMenuItem.Visible = Serviceansicht;
                         MySettings.Save();
                         break;
                 }     // switch (dr)
