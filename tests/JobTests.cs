@@ -1,0 +1,122 @@
+using System.IO;
+using System.Windows.Forms;
+using common_lib;
+using GARRALIA_Programmer;
+using Pelnenix.ParameterData;
+using Pelnenix.Abgleich;
+using Pelnenix.ProgrammingCenter;
+using Pelnenix.Sio;
+using Xunit;
+
+public class JobTests
+{
+    static string Datei(string name) { return Path.Combine(Path.GetTempPath(), "garralia_" + name); }
+
+    [Fact]
+    public void ET01ParameterSendenZuruecklesenUndDatei()
+    {
+        using (var l = new Leitung("ET01"))
+        {
+            var daten = new ET01_Data(ref l.Sio);
+            Assert.Equal(ET01_Data.ET01_ERROR_LIST.NO_ERROR, daten.Init(false));
+            daten.Bezeichnung = "Tank 3";
+            daten.SchaltpunktEin = 70.5;
+            Assert.Equal(ET01_Data.ET01_ERROR_LIST.NO_ERROR, daten.SendUserData(Sio_Basis.SIO_TAB_LIST.ALL, null));
+
+            var neu = new ET01_Data(ref l.Sio);
+            Assert.Equal(ET01_Data.ET01_ERROR_LIST.NO_ERROR, neu.GetUserData(Sio_Basis.SIO_TAB_LIST.ALL, null));
+            Assert.Equal("Tank 3", neu.Bezeichnung);
+            Assert.Equal(70.5, neu.SchaltpunktEin, 3);
+
+            Assert.True(neu.SaveParameter(Datei("et01.par")));
+            neu.SchaltpunktEin = 10;
+            Assert.True(neu.LoadParameter(Datei("et01.par")));
+            Assert.Equal(70.5, neu.SchaltpunktEin, 3);
+        }
+    }
+
+    [Fact]
+    public void ME17ParameterSendenUndZuruecklesen()
+    {
+        using (var l = new Leitung("ME17"))
+        {
+            ParameterData_ME17 p = null;
+            var daten = new ME17_Data(ref l.Sio);
+            Assert.Equal(ME17_Data.ME17_ERROR_LIST.NO_ERROR, daten.Init(false, ref p));
+            Assert.Equal("ME17-000123", daten.GetSn());
+            daten.Damping = 2.5;
+            Assert.Equal(ME17_Data.ME17_ERROR_LIST.NO_ERROR, daten.SendUserData(Sio_Basis.SIO_TAB_LIST.ALL));
+
+            var neu = new ME17_Data(ref l.Sio);
+            Assert.Equal(ME17_Data.ME17_ERROR_LIST.NO_ERROR, neu.Init(false, ref p));
+            Assert.Equal(2.5, neu.Damping, 3);
+        }
+    }
+
+    [Fact]
+    public void ET02WerksabgleichSendenZuruecklesenUndDatei()
+    {
+        using (var l = new Leitung("ET02"))
+        {
+            var daten = new Werksabgleich_Data_ET02(ref l.Sio);
+            Assert.Equal(Werksabgleich_Data_ET02.ET02_ERROR_LIST.NO_ERROR, daten.Init(false));
+            Assert.True(daten.SetDac(0, 1234));
+            Assert.Equal(Werksabgleich_Data_ET02.ET02_ERROR_LIST.NO_ERROR, daten.SendWerksData(Sio_Basis.ABGL_SIO_TAB_LIST.ALL));
+
+            var neu = new Werksabgleich_Data_ET02(ref l.Sio);
+            Assert.Equal(Werksabgleich_Data_ET02.ET02_ERROR_LIST.NO_ERROR, neu.GetWerksData(Sio_Basis.ABGL_SIO_TAB_LIST.ALL));
+            Assert.Equal(1234u, neu.GetDac(0));
+
+            Assert.True(neu.SaveParameter(Datei("et02.abg")));
+            neu.SetDac(0, 1);
+            var p = new ParameterData_ET02("");
+            Assert.True(neu.LoadParameter(Datei("et02.abg"), ref p));
+            Assert.Equal(1234u, neu.GetDac(0));
+        }
+    }
+
+    [Fact]
+    public void DiagrammdateiSpeichernUndLaden()
+    {
+        var d = new Diagramm.Diagramm_ET01(new Form(), new ZedGraph.ZedGraphControl());
+        var satz = d.GetDiagrammData();
+        satz.Setzen(42.5, 21.3, 10.8, 0, true, new int[0]);
+        d.UpdateDiagrammData(satz);
+        Assert.True(d.SaveDiagramm(Datei("test.dgr")));
+        d.ClearData();
+        Assert.True(d.LoadDiagramm(Datei("test.dgr")));
+        Assert.Equal(1, d.GetDiagrammDataCount());
+        Assert.Equal(42.5, d.GetLastTruebung());
+        Assert.Equal(10.8, d.GetLastStrom());
+        Assert.True(d.GetLastSchaltstatus1());
+        File.WriteAllText(Datei("kaputt.dgr"), "kein Diagramm");
+        Assert.False(d.LoadDiagramm(Datei("kaputt.dgr")));
+    }
+
+    [Fact]
+    public void ProgrammoptionenUndUnbekannteOption()
+    {
+        var c = new CommandLineParser(new[] { "prog", "/lang:en", "/sim", "/connectiontest" });
+        Assert.Equal("en", c.Landessprache);
+        Assert.True(c.Simulation && c.SimulationPresent && c.ConnectionTest && !c.Error);
+        Assert.True(new CommandLineParser(new[] { "prog", "/xyz" }).Error);
+    }
+
+    [Fact]
+    public void PasswortPruefenUndAendern()
+    {
+        Assert.False(new FormPasswort("geheim", false) { Passwort = "falsch" }.Pruefen());
+        Assert.True(new FormPasswort("geheim", false) { Passwort = "geheim" }.Pruefen());
+        Assert.False(new FormPasswort("", true) { Passwort = "neu", PasswortWiederholung = "anders" }.Pruefen());
+    }
+
+    [Fact]
+    public void SpracheUmschalten()
+    {
+        Localisation.UpdateLanguage("en", "de");
+        Assert.Equal("Language", Localisation.GetString("Sprache"));
+        Localisation.UpdateLanguage("de", "de");
+        Assert.Equal("Sprache", Localisation.GetString("Sprache"));
+        Assert.Equal("UnbekannterSchluessel", Localisation.GetString("UnbekannterSchluessel"));
+    }
+}
