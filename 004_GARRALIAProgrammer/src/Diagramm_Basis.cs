@@ -179,7 +179,7 @@ namespace Diagramm
                     SchaltpunktAus = p2.Norm2Messwert((int)p2.SchaltpunktAus); SchaltpunktEin = p2.Norm2Messwert((int)p2.SchaltpunktEin);
                     Delay = p2.SchaltpunktDelay; Funktion = p2.SchaltpunktFunktion;
                     MessbereichsAnfang = p2.Norm2Messwert((int)p2.MessbereichsAnfangNorm); MessbereichsEnde = p2.Norm2Messwert((int)p2.MessbereichsEndeNorm);
-                    MeasuringUnit = ((ParameterData_ET02.UNIT_LIST)p2.Unit).ToString();
+                    MeasuringUnit = Localisation.GetString(((ParameterData_ET02.UNIT_LIST)p2.Unit).ToString());
                     Nachkomma = p2.GetNachkomma();
                     break;
                 case Sio_Basis.DEVICE_LIST.ME17:
