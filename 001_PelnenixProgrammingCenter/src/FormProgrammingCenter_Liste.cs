@@ -126,7 +126,7 @@ namespace Pelnenix.ProgrammingCenter
         // Übernimmt den Wert nur, wenn er sich in den Feldtyp wandeln lässt
         void Liste_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            if (e.ColumnIndex != 1 || e.RowIndex >= Setzer.Count || !Liste.IsCurrentCellDirty) return;
+            if (e.ColumnIndex != 1 || e.RowIndex >= Setzer.Count || Equals(Convert.ToString(e.FormattedValue), Liste[1, e.RowIndex].Value)) return;
             try
             {
                 string text = Convert.ToString(e.FormattedValue);
