@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using common_lib;
 using GARRALIA_Programmer;
@@ -72,6 +74,28 @@ public class JobTests
             var p = new ParameterData_ET02("");
             Assert.True(neu.LoadParameter(Datei("et02.abg"), ref p));
             Assert.Equal(1234u, neu.GetDac(0));
+        }
+    }
+
+    [Fact]
+    public void ME17WerksabgleichLesenAdcPunktUndSenden()
+    {
+        using (var l = new Leitung("ME17"))
+        using (var form = new FormWerksabgleich_ME17(l.Sio, false))
+        {
+            form.Init(ref l.Sio, false);
+            form.Show();    // Load liest beide Pages und zeigt sie
+            var liste = form.Controls.OfType<DataGridView>().First();
+            Func<string, object> wert = name => liste.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == name).Cells[1].Value;
+            Func<string, Button> knopf = text => form.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == text);
+            Assert.Equal("ME17-000123", wert("Seriennummer"));
+            knopf("ADC 0").PerformClick();
+            knopf(Localisation.GetString("Senden")).PerformClick();
+
+            var geraet = new ParameterData_ME17("");
+            geraet.SetRohdaten(ParameterData.PARAMETER_TYP.WERKSABGLEICH, l.Geraet.Seiten[0]);
+            Assert.NotEqual(0, geraet.AbglAdc[0]);
+            Assert.Equal(geraet.AbglAdc[0].ToString(), wert("AbglAdc[0]"));
         }
     }
 

@@ -34,7 +34,7 @@ namespace Pelnenix.Abgleich
             Knopf("DAC 0", () => Pruefen(MySio.SetDAC((short)MyParameter.Dac[0])));
             Knopf("ADC 0", () => { long adc = 0; int gain = 0; Pruefen(MySio.GetAbglADC(MyParameter.Gain_P, ref adc, ref gain)); MyParameter.AbglAdc[0] = (int)adc; Anzeigen(); });
             Knopf("T-ADC", () => { uint adc = 0; Pruefen(MySio.GetTempAdc(ref adc)); MyParameter.AbglTemperaturAdc[0] = (int)adc; Anzeigen(); });
-            Load += (s, e) => Lesen();
+            Load += (s, e) => { Lesen(); Anzeigen(); };
         }
 
         public void Init(ref Sio_Basis mySio, bool simFlag)
