@@ -26,6 +26,9 @@ public class SioTests
             Assert.Equal(70.0, d.Truebung, 1);
             Assert.Equal(4 + 0.7 * 16, d.Strom, 2);     // 4..20 mA über 0..100 %
             Assert.True(d.Schaltstatus1);               // über Schaltpunkt Ein (60 %)
+            l.Sio.Close();                              // trennen und wieder verbinden
+            Assert.True(l.Sio.Open());
+            Assert.True(l.Sio.GetAnwenderFlashPage(ref seite));
         }
     }
 

@@ -139,6 +139,9 @@ namespace Pelnenix.Sio
                 if (PortName.StartsWith("/"))
                 {
                     Leitung = new System.IO.FileStream(PortName, System.IO.FileMode.Open, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
+                    // Der Lesestrom bleibt über Close hinaus offen: ein wartendes Lesen lässt sich
+                    // nicht abbrechen und nähme sonst das erste Byte der neuen Verbindung weg
+                    if (LeseLeitung != null) return true;
                     LeseLeitung = new System.IO.FileStream(PortName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite, 1);
                 }
                 else
@@ -162,7 +165,7 @@ namespace Pelnenix.Sio
         {
             ListenMode = false;
             if (Port != null && Port.IsOpen) Port.Close();
-            else if (Leitung != null) { Leitung.Dispose(); LeseLeitung.Dispose(); }
+            else if (Leitung != null) Leitung.Dispose();
             Leitung = null;
         }
 
