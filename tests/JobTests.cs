@@ -34,7 +34,25 @@ public class JobTests
             neu.SchaltpunktEin = 10;
             Assert.True(neu.LoadParameter(Datei("et01.par")));
             Assert.Equal(70.5, neu.SchaltpunktEin, 3);
+
+            // Dialog: ein Nullpunktsfenster mit Nachkommastelle geht gerundet zum Gerät, nicht als 0
+            using (var form = new FormProgrammingCenter_ET01())
+            {
+                form.Init(ref l.Sio, false);
+                form.Show();
+                ((TabControl)form.Controls.Find("tabControl1", true)[0]).SelectedIndex = 1;
+                form.Controls.Find("textBoxNullpunktsfenster", true)[0].Text = 12.4.ToString();
+                Klick(form, "buttonSenden_Click");
+                var geraet = new ParameterData_ET01();
+                geraet.SetRohdaten(ParameterData.PARAMETER_TYP.ANWENDER, l.Geraet.Seiten[1]);
+                Assert.Equal(12, geraet.Nullpunktsfenster);
+            }
         }
+    }
+
+    static void Klick(Form form, string handler)
+    {
+        form.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
     }
 
     [Fact]
@@ -74,6 +92,24 @@ public class JobTests
             var p = new ParameterData_ET02("");
             Assert.True(neu.LoadParameter(Datei("et02.abg"), ref p));
             Assert.Equal(1234u, neu.GetDac(0));
+
+            // Dialog: Zeile 1 wird mit ihrer eigenen Verstärkung gemessen
+            using (var form = new FormWerksabgleich_ET02(l.Sio, false))
+            {
+                form.Init(ref l.Sio, false);
+                form.Show();
+                form.GAIN0 = 0;
+                form.GAIN1 = 2;
+                Klick(form, "buttonReadADC1_Click");
+                Assert.Equal(2, form.GAIN1);
+            }
+
+            // Gelesene Pages, aber Temperaturmaximum abgelehnt: Daten ungültig, Messung läuft wieder
+            Assert.True(daten.DataValid && l.Sio.MessungStart());
+            l.Geraet.Abgelehnt = Sio_Basis.CMD_TEMP_MAX;
+            Assert.Equal(Werksabgleich_Data_ET02.ET02_ERROR_LIST.READ_ERROR, daten.Init(false));
+            Assert.False(daten.DataValid);
+            Assert.True(l.Geraet.Messung);
         }
     }
 

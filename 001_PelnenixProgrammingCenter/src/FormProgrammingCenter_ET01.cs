@@ -341,6 +341,7 @@ namespace Pelnenix.ProgrammingCenter
 
             FillBrush.Dispose();
             TextBrush.Dispose();
+            sf.Dispose();
         }
         //--------------------------------------------------------------------
         /// <summary>
@@ -459,7 +460,7 @@ namespace Pelnenix.ProgrammingCenter
             {
                 // The numeric fields follow this pattern: the setter writes the box through its
                 // ...TextBox twin and stores the value in TransmitterParameter. buttonReset_Click
-                // mostly uses only the twins, so the mirror keeps the last read or sent value.
+                // uses only the twins, so the mirror keeps the last read or sent value.
                 MessbereichsAnfangTextBox = value;
                 TransmitterParameter.MessbereichsAnfangNorm = value;
             }
@@ -605,9 +606,9 @@ namespace Pelnenix.ProgrammingCenter
             {
                 try
                 {
-                    // Convert.ToInt32 accepts only whole numbers, so an entry such as "12,5" makes
-                    // the getter return 0.
-                    return (Convert.ToInt32(textBoxNullpunktsfenster.Text));
+                    // The validator accepts decimals, so an entry such as "12,4" is rounded to
+                    // a whole number.
+                    return (Convert.ToInt32(Convert.ToDouble(textBoxNullpunktsfenster.Text)));
                 }
                 catch
                 {
@@ -1472,10 +1473,9 @@ namespace Pelnenix.ProgrammingCenter
 
                     NullpunktsfensterTextBox = 0;
 
-                    // The offset is set through the full property, so
-                    // TransmitterParameter.UserOffset becomes 0 too, and Adc2Offset(0) determines
-                    // what the box shows.
-                    UserOffset = 0;
+                    // Only the box is set, so TransmitterParameter keeps the device's offset
+                    // until Senden; Adc2Offset(0) determines what the box shows.
+                    UserOffsetTextBox = 0;
                     break;
                 case 2:
                     // Switch-on goes to the basic range maximum and switch-off to its minimum. The
@@ -1838,6 +1838,7 @@ namespace Pelnenix.ProgrammingCenter
             g.DrawString(topOfPage, printFont, Brushes.Black, posTab3Text, line);
             topOfPage = Localisation.GetString("Unterschrift") + ":";
             g.DrawString(topOfPage, printFont, Brushes.Black, posTab3, line);
+            printFont.Dispose();
         }
 
         private void FormProgrammingCenter2_FormClosing(object sender, FormClosingEventArgs e)

@@ -1114,7 +1114,7 @@ namespace Pelnenix.Abgleich
 		/// <summary>
 		/// Reads a point and a reference in one step. For row n ≥ 1 the pattern is: GetAbglADC
 		/// result into ADC(2n) and GAINn, then GetReferenzAdc into ADC(2n−1), which is the ADCL
-		/// column of the same row. For row 1 both reads use the gain in GAIN0.
+		/// column of the same row. Row 1 measures at GAIN1 and reads the reference at GAIN0.
 		/// </summary>
 		private void buttonReadADC1_Click(object sender, EventArgs e)
 		{
@@ -1123,7 +1123,7 @@ namespace Pelnenix.Abgleich
 			
 			// A failure here shows READ_ERROR but does not stop; the reference read below still
 			// runs.
-			if (MySio.GetAbglADC(GAIN0, ref adc, ref gain) == false)
+			if (MySio.GetAbglADC(GAIN1, ref adc, ref gain) == false)
 				{
 				 ShowError(Werksabgleich_Data_ET02.ET02_ERROR_LIST.READ_ERROR);
 				}

@@ -490,10 +490,13 @@ namespace Pelnenix.Abgleich
 				// only when it succeeds.
 				if (MySio.GetTempMax(false, ref tempMax, ref tempMaxCount) == false)
 				{
-					return ET02_ERROR_LIST.READ_ERROR;
+					err = ET02_ERROR_LIST.READ_ERROR;
 				}
-				MyParameter.TempMax = tempMax;
-				MyParameter.TempMaxCount = tempMaxCount;
+				else
+				{
+					MyParameter.TempMax = tempMax;
+					MyParameter.TempMaxCount = tempMaxCount;
+				}
 			}
 
 

@@ -261,9 +261,9 @@ namespace GARRALIA_Programmer
 
             // Keine USB Schnittstelle        
             string Errortext;
-            // Only with the connection-test option. A negative result from FindTransmitter sets
-            // exit code -1, and the form closes.
-            if (MyProgrammOptions.ConnectionTest && MySio.FindTransmitter(MyProgrammOptions.Simulation, out Errortext) < 0)
+            // Only with the connection-test option, in the simulation mode resolved above. A
+            // negative result from FindTransmitter sets exit code -1, and the form closes.
+            if (MyProgrammOptions.ConnectionTest && MySio.FindTransmitter(Simulation, out Errortext) < 0)
             {
                 ExitCode = -1;  // kein USB Gerät
             }
@@ -293,6 +293,7 @@ namespace GARRALIA_Programmer
             Graphics gg= this.CreateGraphics();
             // An empty visibility list is passed. EnableCurves sets the real flags right after.
             MyDiag.Init(gg, Ankerpunkt, DiagrammSize, ChartColors, sichtbar, fScaling);
+            gg.Dispose();
             EnableCurves();
             ReportClear();
             // The saved position is only restored if it is positive and at least 20 px from the
@@ -361,6 +362,7 @@ namespace GARRALIA_Programmer
             {
                 Graphics gg = this.CreateGraphics();
                 MyDiag.SetSize(gg, Ankerpunkt, DiagrammSize);
+                gg.Dispose();
             }
         }
 
@@ -474,9 +476,11 @@ namespace GARRALIA_Programmer
                     // it replaces before raw data are passed to it. EnableCurves then applies the
                     // checkbox state.
                     MyDiag.Init(gg, Ankerpunkt, DiagrammSize, ChartColors, sichtbar, fScaling);
+                    gg.Dispose();
                     EnableCurves();
                     MyDiag.SetRohdaten(ParameterData.PARAMETER_TYP.ABGL, ref AbglFlashpage);  // Messdaten ausgeben
                 }
+                else MySio.Close();
             }
 
             // Lesen der anwenderdaten
@@ -488,6 +492,7 @@ namespace GARRALIA_Programmer
                 {
                     MyDiag.SetRohdaten(ParameterData.PARAMETER_TYP.ANWEN, ref AbglFlashpage);  // Messdaten ausgeben
                 }
+                else MySio.Close();
             }
 
             // Messung Starten
@@ -499,7 +504,7 @@ namespace GARRALIA_Programmer
                 {
                     ReportAdd(true,Localisation.GetString("KannTransmitterNichtAnsprechen"));
                     // If the device does not start measuring, the port opened above is closed
-                    // again.
+                    // again, as after a failed page read.
                     MySio.Close();
                 }
             }
@@ -582,6 +587,7 @@ namespace GARRALIA_Programmer
             labelSchaltpunktEin.Text = MyDiag.AusgabeFormat(MyDiag.SchaltpunktEin);
 
             labelDelay.Text = MyDiag.Delay.ToString();
+            labelFunktion.Visible = true;           // nach ME17 wieder zeigen
             if (MyDiag.Funktion == 0) labelFunktion.Text = Localisation.GetString("Schliesser");
             else labelFunktion.Text = Localisation.GetString("Oeffner");
 
@@ -634,6 +640,8 @@ namespace GARRALIA_Programmer
             labelUnitSetpointOn.Text = "";     // für ME17 Ohne Inhalt
 
             labelUnitInhalt.Text = MyDiag.InhaltUnit;    // Nur bei ME17 sinnvoll
+            labelInhalt.Visible = true;         // nach ET01/ET02 wieder zeigen
+            labelUnitInhalt.Visible = true;
 
             GraphPane MyPane = MyDiagramm.GraphPane;
             if (MyDiag.MeasuringUnit != "")
@@ -654,6 +662,7 @@ namespace GARRALIA_Programmer
             labelTruebung.Text = MyDiag.AusgabeFormat(truebung);
             labelTemperatur.Text = temperatur.ToString();
             labelAnalogausgang.Text = strom.ToString();
+            pictureBoxSchaltstatus.Visible = true;      // nach ME17 wieder zeigen
             if (schalt_status)
             {
                 pictureBoxSchaltstatus.Image = MyDiag.ImgSchaltstatusClose;
@@ -1818,11 +1827,12 @@ namespace GARRALIA_Programmer
         }
 
         /// <summary>
-        /// A running measurement is stopped on the device before the form closes.
+        /// A connected device, polling or paused, is stopped and the port closed before the form
+        /// closes.
         /// </summary>
         private void FormMainform_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (timerMessung.Enabled == true) Disconect();
+            if (disconnectToolStripMenuItem.Enabled == true) Disconect();
         }
 
         /// <summary>
@@ -1904,6 +1914,9 @@ namespace GARRALIA_Programmer
                 g.DrawLine(borderPen, new Point(rect.X, rect.Y), new Point(rect.X + box.Padding.Left, rect.Y));
                 //Top2
                 g.DrawLine(borderPen, new Point(rect.X + box.Padding.Left + (int)strSize.Width, rect.Y), new Point(rect.X + rect.Width, rect.Y));
+                textBrush.Dispose();
+                borderBrush.Dispose();
+                borderPen.Dispose();
             }
         }
     }

@@ -27,6 +27,7 @@ namespace Transmitter
         public bool Messung, Schaltstatus;
         public int TempMax = 31, TempMaxCount = 2;
         public Func<double> Signal;     // Rohsignal 0..1
+        public byte Abgelehnt;          // Kommando, das das Gerät mit NAK ablehnt (0: keins)
 
         public Transmitter(string typ)
         {
@@ -174,7 +175,7 @@ namespace Transmitter
                 byte[] d = new byte[leitung.ReadByte()];
                 for (int i = 0; i < d.Length; i++) d[i] = (byte)leitung.ReadByte();
                 if (leitung.ReadByte() != Sio_Basis.Pruefsumme(cmd, d)) continue;     // falsche Prüfsumme: keine Antwort
-                byte[] antwort = Antwort(cmd, d);
+                byte[] antwort = cmd == Abgelehnt ? null : Antwort(cmd, d);
                 byte[] t = antwort == null ? Sio_Basis.Telegramm(Sio_Basis.NAK, new byte[0]) : Sio_Basis.Telegramm(cmd, antwort);
                 aus.Write(t, 0, t.Length);
                 aus.Flush();
