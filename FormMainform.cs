@@ -900,7 +900,7 @@ namespace GARRALIA_Programmer
                     DiagrammData MyData_01 = MyDiag.GetDiagrammData();
                     ParameterData_ET01 Pt_01 = new ParameterData_ET01();
                     MyDiag.GetParameter(ref Pt_01);
-                    ((ParameterData)Pt_01).DeviceInfoString = MySio.DeviceInfoString;
+                    Pt_01.DeviceInfoString = MySio.DeviceInfoString;
                     // Counts only successful reads. ConnectCounter below counts every tick, so the
                     // pair gives the connection rate shown in the label.
                     if (MySio.ReceiveMesswerte_ET01(ref MyData_01, Simulation, ref Pt_01, IsParameterChanged))  // USB interface
@@ -916,7 +916,7 @@ namespace GARRALIA_Programmer
                     DiagrammData MyData_02 = MyDiag.GetDiagrammData();
                     ParameterData_ET02 Pt_02 = new ParameterData_ET02(MySio.DeviceInfoString);
                     MyDiag.GetParameter(ref Pt_02);
-                    ((ParameterData)Pt_02).DeviceInfoString = MySio.DeviceInfoString;
+                    Pt_02.DeviceInfoString = MySio.DeviceInfoString;
 
                     if (MySio.ReceiveMesswerte_ET02(ref MyData_02, Simulation, ref Pt_02, IsParameterChanged))  // USB interface
                     {
@@ -930,7 +930,7 @@ namespace GARRALIA_Programmer
                     DiagrammData MyData_ME17 = MyDiag.GetDiagrammData();
                     ParameterData_ME17 Pt_ME17 = new ParameterData_ME17(MySio.DeviceInfoString);
                     MyDiag.GetParameter(ref Pt_ME17);
-                    ((ParameterData)Pt_ME17).DeviceInfoString = MySio.DeviceInfoString;
+                    Pt_ME17.DeviceInfoString = MySio.DeviceInfoString;
 
                     if (MySio.ReceiveMesswerte_ME17(ref MyData_ME17, Simulation, ref Pt_ME17, IsParameterChanged))  // USB interface
                     {

@@ -603,7 +603,7 @@ namespace Pelnenix.Abgleich
                     d = 1;
                 }
 
-                return (((double)MyParameter.GetAnwenderDaten(index)) / d);
+                return (MyParameter.GetAnwenderDaten(index) / d);
             }
             catch
             {
@@ -635,7 +635,7 @@ namespace Pelnenix.Abgleich
 				// string, high byte first. For example, a word 0x4142 adds 'A' and then 'B'.
 				for (int i = 0; i < 8; i++)
 				{
-                    sn = MyParameter.GetWerksParameterDaten(ParameterData_ET02.WERKS_ABGLEICH_LIST_ET02.NETZWERKNUMMER_1 + (int)i);
+                    sn = MyParameter.GetWerksParameterDaten(ParameterData_ET02.WERKS_ABGLEICH_LIST_ET02.NETZWERKNUMMER_1 + i);
 					// The byte casts keep only 8 bits, so the sign of a negative word does not
 					// reach the character. Zero bytes become '\0' characters and stay in the
 					// string.

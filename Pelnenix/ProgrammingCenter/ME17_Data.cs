@@ -699,8 +699,8 @@ namespace Pelnenix.ProgrammingCenter
             foreach (ParameterData_ME17.LinTabEntry lTabItem in saveTab)
             {
                 // Convert from NormDaten
-                string istMw = this.Norm2Messwert_String(BEZUG.USER_MESSBEREICH, (double)lTabItem.ist);
-                string sollMw = this.Norm2Messwert_String(BEZUG.ANZEIGEBEREICH, (double)lTabItem.soll);
+                string istMw = this.Norm2Messwert_String(BEZUG.USER_MESSBEREICH, lTabItem.ist);
+                string sollMw = this.Norm2Messwert_String(BEZUG.ANZEIGEBEREICH, lTabItem.soll);
 
                 // Write to Table
                 dgv.Rows.Add(++lineCount, istMw, sollMw);
@@ -748,7 +748,7 @@ namespace Pelnenix.ProgrammingCenter
                 // 50000. For example, TabCount = 5 gives 0, 12500, 25000, 37500 and 50000. With
                 // TabCount = 1 the divisor is 0, so the single entry becomes NaN cast to long
                 // rather than a clean value.
-                long normElement = (long)Math.Round((50000.0 * i) / (double)(TabCount - 1), 0);
+                long normElement = (long)Math.Round((50000.0 * i) / (TabCount - 1), 0);
 
                 this.SetTableItem(i, new ParameterData_ME17.LinTabEntry
                 {
