@@ -748,7 +748,7 @@ namespace Pelnenix.ProgrammingCenter
                 // 50000. For example, TabCount = 5 gives 0, 12500, 25000, 37500 and 50000. With
                 // TabCount = 1 the divisor is 0, so the single entry becomes NaN cast to long
                 // rather than a clean value.
-                long normElement = (long)Math.Round((50000.0 * i) / (TabCount - 1), 0);
+                long normElement = (long)Math.Round((ParameterData_ME17.NormMax * i) / (TabCount - 1), 0);
 
                 this.SetTableItem(i, new ParameterData_ME17.LinTabEntry
                 {
