@@ -1265,9 +1265,7 @@ namespace Pelnenix.ProgrammingCenter
             }
 
             // Umrechnung in String mit /ohne Digits
-            string value = String.Format(String.Format("{{0:F{0}}}", digits), val);
-
-            return value;
+            return String.Format(String.Format("{{0:F{0}}}", digits), val);
 
         }
 
@@ -1327,9 +1325,7 @@ namespace Pelnenix.ProgrammingCenter
 
         public double Norm2Offset(double norm)
         {
-            double offset;
-            offset = this.Norm2Messwert(BEZUG.GRUND_MESSBEREICH, norm);
-            return offset;
+            return this.Norm2Messwert(BEZUG.GRUND_MESSBEREICH, norm);
         }
 
         #region ParameterenFenster
@@ -1363,14 +1359,12 @@ namespace Pelnenix.ProgrammingCenter
         {
             // Converts the text from the base measuring range in the current user unit into
             // normalised data. Text that cannot be parsed becomes -1.0 before conversion.
-            double value = this.Messwert2Norm(BEZUG.GRUND_MESSBEREICH, Converter.StringToDouble(str_value, -1.0));
-            MessbereichsAnfang = value;
+            MessbereichsAnfang = this.Messwert2Norm(BEZUG.GRUND_MESSBEREICH, Converter.StringToDouble(str_value, -1.0));
         }
 
         public void SetMessbereichsEnde(string str_value)
         {
-            double value = this.Messwert2Norm(BEZUG.GRUND_MESSBEREICH, Converter.StringToDouble(str_value, -1.0));
-            MessbereichsEnde = value;
+            MessbereichsEnde = this.Messwert2Norm(BEZUG.GRUND_MESSBEREICH, Converter.StringToDouble(str_value, -1.0));
         }
 
         public void SetOffset(string str_value)
